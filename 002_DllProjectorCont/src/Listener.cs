@@ -1,0 +1,9 @@
+using System.Windows.Forms;
+
+
+namespace DllProjectorCont
+{
+
+    //メインフォームをBGスレッドから呼ぶためのデリゲート
+    delegate void ReadDataDelegate();
+}
