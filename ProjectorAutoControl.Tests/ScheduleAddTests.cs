@@ -48,5 +48,35 @@ namespace プロジェクタ自動制御.Tests
                 Assert.Equal("電源 OFF   ", SP.List[1].GetActionString(null));
             });
         }
+
+        [Fact]
+        public void ChangeStep_KeepsTimeOrder()
+        {
+            TestUi.Run(() =>
+            {
+                var SP = new CSchedulePattern();
+                SP.AddData(new CScheduleData() { Time = new DateTime(2000, 1, 1, 8, 30, 0) });
+                SP.AddData(new CScheduleData() { Time = new DateTime(2000, 1, 1, 17, 0, 0) });
+                var Late = SP.List[1];
+                using (var Set = new CSchedulePatternSet(new CAction(), SP))
+                {
+                    TestUi.When<CSchedulePatternSet>(S =>
+                    {
+                        TestUi.When<CScheduleAdd>(Add =>
+                        {
+                            TestUi.Get<DateTimePicker>(Add, "DTP_Time").Value = new DateTime(2000, 1, 1, 7, 0, 0);
+                            TestUi.Click(Add, "B_OK");
+                        });
+                        var Grid = TestUi.Get<DataGridView>(S, "DGB_明細");
+                        Grid.CurrentCell = Grid.Rows[1].Cells[1];
+                        TestUi.Click(S, "B_変更");
+                        TestUi.Click(S, "B_Cancel");
+                    });
+                    Set.ShowDialog();
+                }
+                Assert.Same(Late, SP.List[0]);
+                Assert.Equal(new TimeSpan(7, 0, 0), SP.List[0].Time.TimeOfDay);
+            });
+        }
     }
 }

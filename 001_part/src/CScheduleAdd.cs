@@ -211,7 +211,7 @@ namespace プロジェクタ自動制御
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(373, 252);
+            this.ClientSize = new System.Drawing.Size(373, 272);
             this.ControlBox = false;
             this.Controls.Add(this.B_Cancel);
             this.Controls.Add(this.B_OK);

@@ -91,11 +91,12 @@ namespace プロジェクタ自動制御
                 if (scheduleData != null)
                 {
                     // CScheduleAdd receives the live entry, so its changes go straight into the
-                    // pattern and the entry is not re-added.
+                    // pattern and the entry is not re-added. A changed time is put back in time order.
                     using (CScheduleAdd form = new CScheduleAdd(scheduleData))
                     {
                         if (form.ShowDialog() == DialogResult.OK)
                         {
+                            this.SchedulePattern.List.Sort((a, b) => a.Time.TimeOfDay.CompareTo(b.Time.TimeOfDay));
                             View();
                         }
                     }
