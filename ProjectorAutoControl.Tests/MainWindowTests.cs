@@ -11,12 +11,18 @@ namespace プロジェクタ自動制御.Tests
         /// <summary>保存されたプロジェクタ (接続先は閉じたポート)</summary>
         internal static void WriteData(params string[] Names)
         {
+            WriteData(9, "", "", Names);
+        }
+
+        /// <summary>保存データ (プロジェクタは 127.0.0.1:Port、Extra はプロジェクタ設定の追加要素)</summary>
+        internal static void WriteData(int Port, string Extra, string Patterns, params string[] Names)
+        {
             Directory.CreateDirectory(CApp.GetUserAppDataPath() + "\\DATA");
             File.Delete(CApp.GetUserAppDataPath() + "\\DATA\\ScheduleData.xbak");
             File.WriteAllText(TestUi.DataPath,
                 "<?xml version=\"1.0\" encoding=\"utf-8\"?><CDataBackup><ProjectorList>"
-                + string.Concat(Names.Select(N => "<CProjector><PD><Name>" + N + "</Name><IpAddress>127.0.0.1</IpAddress><PortNo>9</PortNo></PD></CProjector>"))
-                + "</ProjectorList><SchedulePatternList /></CDataBackup>");
+                + string.Concat(Names.Select(N => "<CProjector><PD><Name>" + N + "</Name><IpAddress>127.0.0.1</IpAddress><PortNo>" + Port + "</PortNo>" + Extra + "</PD></CProjector>"))
+                + "</ProjectorList><SchedulePatternList>" + Patterns + "</SchedulePatternList></CDataBackup>");
         }
 
         internal static string[] ListedNames(CMainForm Main)

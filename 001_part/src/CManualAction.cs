@@ -55,10 +55,14 @@ namespace プロジェクタ自動制御
         }
         private void ButtonStateView(DllProjectorCont.CProjectorBaseData Data)
         {
-            // Highlighting uses BackColor; setting UseVisualStyleBackColor back to true removes it
-            // again.
+            // Highlighting uses BackColor. Under Mono, UseVisualStyleBackColor = true does not remove
+            // it, so every button's color is reset first and only the lit ones are set again.
             if (Data != null)
             {
+                foreach (GroupBox G in new[] { groupBox2, groupBox6, groupBox3 })
+                {
+                    foreach (Control B in G.Controls) B.ResetBackColor();
+                }
                 if (Data.GetPower())
                 {
                     B_Power.BackColor = ButtonColor;
@@ -125,23 +129,23 @@ namespace プロジェクタ自動制御
 
         private void B_Power_Click(object sender, EventArgs e)
         {
-            // UseVisualStyleBackColor is true when the button is not highlighted, so the value
-            // sent is the opposite of the shown power state.
-            PJ.SendPower(B_Power.UseVisualStyleBackColor);
+            // The button is yellow only when highlighted, so the value sent is the opposite of the
+            // shown power state.
+            PJ.SendPower(B_Power.BackColor != ButtonColor);
         }
         private void B_映像音声ミュート_Click(object sender, EventArgs e)
         {
             // The mute codes sent here match those read in ButtonStateView, and the flag sent is
             // the opposite of the shown state.
-            PJ.SendMute("3", B_映像音声ミュート.UseVisualStyleBackColor);
+            PJ.SendMute("3", B_映像音声ミュート.BackColor != ButtonColor);
         }
         private void B_映像ミュート_Click(object sender, EventArgs e)
         {
-            PJ.SendMute("1", B_映像ミュート.UseVisualStyleBackColor);
+            PJ.SendMute("1", B_映像ミュート.BackColor != ButtonColor);
         }
         private void B_音声ミュート_Click(object sender, EventArgs e)
         {
-            PJ.SendMute("2", B_音声ミュート.UseVisualStyleBackColor);
+            PJ.SendMute("2", B_音声ミュート.BackColor != ButtonColor);
         }
 
         /// <summary>
