@@ -26,9 +26,9 @@ namespace プロジェクタ自動制御.Tests
 
         static TestUi()
         {
-            // 新しいユーザーとして起動する (試用期間の初回起動日もここに記録される)
+            // 新しいユーザーとして起動する: レジストリは HOME (test.runsettings、テストの前に空にする)、
+            // アプリケーションデータは一時フォルダ。試用期間の初回起動日はこの実行で記録される
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Home, "config"));
-            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Home, "registry"));
             CApp.Setup(@"Software\TaltaVia\プロジェクタ自動制御\");
             new Thread(() =>
             {

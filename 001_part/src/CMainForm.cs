@@ -364,7 +364,7 @@ namespace プロジェクタ自動制御
 
         private void サポートページToolStripMenuItem_Click(object sender, EventArgs e)
         {
-             Process.Start(CShareData.SupportWebAddress);
+             CVersionDlg.ViewWebPage(CShareData.SupportWebAddress);
         }
 
         private void バージョンアップチェックToolStripMenuItem_Click(object sender, EventArgs e)

@@ -1,3 +1,4 @@
+using System;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
@@ -44,7 +45,7 @@ namespace DllShare
         /// </summary>
         public static void ViewManual()
         {
-            Process.Start(Path.Combine(Application.StartupPath, "取扱説明書.html"));
+            ViewWebPage(Path.Combine(Application.StartupPath, "取扱説明書.html"));
         }
 
         /// <summary>
@@ -52,7 +53,23 @@ namespace DllShare
         /// </summary>
         public static void ErrorReportReq(CShareData ShareData)
         {
-            Process.Start(CShareData.SupportWebAddress + "bugreport.html?product=" + ShareData.ProductCode + "&version=" + ShareData.Version);
+            ViewWebPage(CShareData.SupportWebAddress + "bugreport.html?product=" + ShareData.ProductCode + "&version=" + ShareData.Version);
+        }
+
+        /// <summary>
+        /// アドレスや文書を既定のアプリ (ブラウザ) で開く。
+        /// Mono (Linux) の Process.Start は既定のアプリを起動しないため、xdg-open に渡す
+        /// </summary>
+        public static void ViewWebPage(string Address)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                Process.Start("xdg-open", "\"" + Address + "\"");
+            }
+            else
+            {
+                Process.Start(Address);
+            }
         }
 
         //----------------
@@ -104,7 +121,7 @@ namespace DllShare
             // B_OK
             //
             this.B_OK.DialogResult = DialogResult.OK;
-            this.B_OK.Location = new Point(271, 95);
+            this.B_OK.Location = new Point(271, 12);
             this.B_OK.Name = "B_OK";
             this.B_OK.Size = new Size(75, 23);
             this.B_OK.Text = "閉じる";
