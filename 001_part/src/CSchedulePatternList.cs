@@ -94,8 +94,9 @@ namespace プロジェクタ自動制御
         private void DetailView()
         {
             // SelectionChanged also fires during Rows.Clear and Rows.Add, so this can run with no
-            // current cell, or (under Mono) a new row whose value is not set yet, and must then do nothing.
-            if (DGB_データ一覧.CurrentCell != null && DGB_データ一覧.CurrentCell.Value != null)
+            // current cell, or (under Mono) a new row whose value is not set yet or while the form
+            // is being disposed, and must then do nothing.
+            if (DGB_データ一覧.CurrentCell != null && DGB_データ一覧.CurrentCell.Value != null && !Disposing)
             {
                 CSchedulePattern SchedulePattern = (CSchedulePattern)DGB_データ一覧.CurrentCell.Value;
 
