@@ -121,9 +121,9 @@ namespace DllShare
             // B_OK
             //
             this.B_OK.DialogResult = DialogResult.OK;
-            this.B_OK.Location = new Point(271, 12);
+            this.B_OK.Location = new Point(230, 12);
             this.B_OK.Name = "B_OK";
-            this.B_OK.Size = new Size(75, 23);
+            this.B_OK.Size = new Size(60, 23);
             this.B_OK.Text = "閉じる";
             this.B_OK.UseVisualStyleBackColor = true;
             //
