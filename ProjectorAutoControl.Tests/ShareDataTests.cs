@@ -64,7 +64,8 @@ namespace プロジェクタ自動制御.Tests
                 TestUi.Run(() =>
                 {
                     int Count = TestUi.Messages.Count;
-                    SynchronizationContextHelper.Set();
+                    // メイン画面の Shown と同じく、画面スレッドの同期コンテキストから呼ぶ
+                    System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
                     var Task = CAutoVersionCheck.Check(ShareData);
                     Assert.True(TestUi.Pump(() => Task.IsCompleted));
                     Assert.Equal(Count, TestUi.Messages.Count);
@@ -102,18 +103,6 @@ namespace プロジェクタ自動制御.Tests
                 ShareData.OpenCheck();
                 FirstDate(DateTime.Today.ToString("yyyy/MM/dd"));
             });
-        }
-    }
-
-    internal static class SynchronizationContextHelper
-    {
-        /// <summary>画面スレッドの同期コンテキスト (メイン画面の Shown と同じ)</summary>
-        public static void Set()
-        {
-            if (!(System.Threading.SynchronizationContext.Current is WindowsFormsSynchronizationContext))
-            {
-                System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-            }
         }
     }
 }
