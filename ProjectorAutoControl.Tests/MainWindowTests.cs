@@ -1,5 +1,7 @@
+using System;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using DllShare;
 using Xunit;
@@ -39,6 +41,62 @@ namespace プロジェクタ自動制御.Tests
                 string[] Names = null;
                 TestUi.MainForm(Main => Names = ListedNames(Main));
                 Assert.Equal(new[] { "会議室A", "会議室B" }, Names);
+            });
+        }
+
+        [Fact]
+        public void SecondCopy_RefusedWithoutLoadingData()
+        {
+            TestUi.Run(() =>
+            {
+                WriteData("会議室A");
+                // 画面スレッドは前のテストのメイン画面からミューテックスを持っている (同じスレッドなら取れる) ので外す
+                using (var Own = new Mutex(false, "プロジェクタ自動制御"))
+                {
+                    try { while (true) Own.ReleaseMutex(); }
+                    catch (ApplicationException) { }
+                }
+                // 既に起動している別のコピー: 別のスレッドが同じ名前のミューテックスを持つ
+                var Held = new ManualResetEventSlim();
+                var Release = new ManualResetEventSlim();
+                var Other = new Thread(() =>
+                {
+                    using (var M = new Mutex(false, "プロジェクタ自動制御"))
+                    {
+                        M.WaitOne();
+                        Held.Set();
+                        Release.Wait();
+                        M.ReleaseMutex();
+                    }
+                });
+                Other.Start();
+                Held.Wait();
+                try
+                {
+                    // 拒否されずにデータを読んで開いたときは閉じる (拒否のメッセージ表示中は Mono では画面が見えている)
+                    TestUi.When<CMainForm>(Main => { if (Main.Action.ProjectorList.Count > 0) Main.Close(); });
+                    TestUi.ProgramMain();
+                    Assert.Equal("プロジェクタ自動制御 は既に起動しています。", TestUi.Messages.Last());
+                    Assert.True(CMainForm.MainForm.IsDisposed);
+                    Assert.Empty(CMainForm.MainForm.Action.ProjectorList);
+                }
+                finally { CMainForm.MainForm.Action.Dispose(); Release.Set(); Other.Join(); }
+            });
+        }
+
+        [Fact]
+        public void Quit_ClosesMainWindow()
+        {
+            TestUi.Run(() =>
+            {
+                WriteData();
+                bool Closed = false;
+                TestUi.MainForm(Main =>
+                {
+                    TestUi.Get<ToolStripMenuItem>(Main, "アプリケーションの終了ToolStripMenuItem").PerformClick();
+                    Closed = Main.IsDisposed || !Main.Visible;
+                });
+                Assert.True(Closed);
             });
         }
     }

@@ -147,6 +147,12 @@ namespace プロジェクタ自動制御.Tests
                 try { Body(F); }
                 finally { F.Action.Dispose(); F.Close(); }
             });
+            ProgramMain();
+        }
+
+        /// <summary>Program.Main を実行する (メイン画面が閉じるまで)</summary>
+        public static void ProgramMain()
+        {
             typeof(CMainForm).Assembly.GetType("プロジェクタ自動制御.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
         }
     }
