@@ -9,11 +9,6 @@ namespace プロジェクタ自動制御.Tests
     /// <summary>ヘルプメニュー (バージョン情報・取扱説明書・サポートページ・不具合報告)</summary>
     public class HelpMenuTests
     {
-        private static void ClickMenu(CMainForm Main, string Item)
-        {
-            TestUi.Get<ToolStripMenuItem>(Main, Item).PerformClick();
-        }
-
         [Fact]
         public void VersionInfo_ShowsNameAndVersion()
         {
@@ -26,7 +21,7 @@ namespace プロジェクタ自動制御.Tests
                     Texts = new[] { TestUi.Get<Label>(Dlg, "L_Name").Text, TestUi.Get<Label>(Dlg, "L_Version").Text };
                     Dlg.Close();
                 });
-                TestUi.MainForm(Main => ClickMenu(Main, "バージョン情報ToolStripMenuItem"));
+                TestUi.MainForm(Main => TestUi.ClickMenu(Main, "バージョン情報ToolStripMenuItem"));
                 Assert.Equal(new[] { "プロジェクタ自動制御", "バージョン 1.0.0" }, Texts);
             });
         }
@@ -51,7 +46,7 @@ namespace プロジェクタ自動制御.Tests
                     {
                         foreach (string Item in new[] { "取扱説明書ToolStripMenuItem", "サポートページToolStripMenuItem", "不具合報告ToolStripMenuItem" })
                         {
-                            ClickMenu(Main, Item);
+                            TestUi.ClickMenu(Main, Item);
                             int Count = Opened.Length + 1;
                             TestUi.Pump(() => File.Exists(Log) && (Opened = File.ReadAllLines(Log)).Length == Count);
                         }

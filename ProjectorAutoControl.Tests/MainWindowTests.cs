@@ -93,7 +93,7 @@ namespace プロジェクタ自動制御.Tests
                 bool Closed = false;
                 TestUi.MainForm(Main =>
                 {
-                    TestUi.Get<ToolStripMenuItem>(Main, "アプリケーションの終了ToolStripMenuItem").PerformClick();
+                    TestUi.ClickMenu(Main, "アプリケーションの終了ToolStripMenuItem");
                     Closed = Main.IsDisposed || !Main.Visible;
                 });
                 Assert.True(Closed);

@@ -133,6 +133,11 @@ namespace プロジェクタ自動制御.Tests
             Get<Button>(F, Button).PerformClick();
         }
 
+        public static void ClickMenu(Form F, string Item)
+        {
+            Get<ToolStripMenuItem>(F, Item).PerformClick();
+        }
+
         /// <summary>一覧のダブルクリック</summary>
         public static void DoubleClick(Form F, string Handler, int Column, int Row)
         {
