@@ -1,6 +1,9 @@
 using System;
 using System.Drawing;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
 using System.Windows.Forms;
 using DllProjectorCont;
 using PJLinkProjector;
@@ -47,6 +50,10 @@ namespace プロジェクタ自動制御.Tests
 
                     Assert.True(Lit);
                     Assert.Equal(new[] { "ON", "DIGITAL 2" }, new[] { Cell(Main, "C_電源"), Cell(Main, "C_Input") });
+
+                    // 現在行が無い時は何もしない
+                    TestUi.Get<DataGridView>(Main, "DGV_ProjectorList").CurrentCell = null;
+                    TestUi.Call(Main, "B_手動制御_Click", null, null);
                 });
             });
             Stub.Stop();
@@ -101,6 +108,30 @@ namespace プロジェクタ自動制御.Tests
             });
             Stub.Stop();
             Assert.True(Stub.Power);
+        }
+
+        [Fact]
+        public void ProjectorClosesWithoutReply_ClientCloses()
+        {
+            var Listener = new TcpListener(IPAddress.Loopback, 0);
+            Listener.Start();
+            var PD = new CProjectorBaseData() { IpAddress = "127.0.0.1", PortNo = ((IPEndPoint)Listener.LocalEndpoint).Port };
+            TestUi.Run(() =>
+            {
+                using (var Main = new Form())
+                {
+                    IntPtr Handle = Main.Handle;   // Invoke の宛先
+                    var Client = new CClient(Main, null, PD, new CCommandData("POWR", " ", "1"));
+                    using (var Projector = Listener.AcceptSocket())
+                    {
+                        Projector.Send(Encoding.ASCII.GetBytes("PJLINK 0\r"));
+                        Assert.True(TestUi.Pump(() => Projector.Available > 0));
+                        Projector.Receive(new byte[100]);
+                    }
+                    Assert.True(TestUi.Pump(() => TestUi.Get<NetworkStream>(Client, "stream") == null));
+                }
+            });
+            Listener.Stop();
         }
 
         [Fact]

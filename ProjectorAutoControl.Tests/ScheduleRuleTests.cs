@@ -57,6 +57,11 @@ namespace プロジェクタ自動制御.Tests
             PD.NextSchedule = null;                               // 送信後 (CProjector.TimerAction)
             Assert.False(PD.TimerAction(Today.AddHours(8)));     // 17:00 は過ぎたので終了
             Assert.True(PD.NoNextSchedule);
+
+            // 最後のステップの後でパターンに後のステップ (18:00) を追加すると、それも実行する
+            Action.SchedulePatternList[0].AddData(new CScheduleData() { Time = new DateTime(2000, 1, 1, 18, 0, 0) });
+            PD.SchedulePatternChange(Today.AddHours(8), Action.SchedulePatternList[0]);
+            Assert.True(PD.TimerAction(Today.AddHours(9)));
         }
     }
 }

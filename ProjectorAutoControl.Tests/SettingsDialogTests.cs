@@ -99,7 +99,8 @@ namespace プロジェクタ自動制御.Tests
                         Select(L, "DGB_データ一覧", 3);
                         TestUi.Click(L, "B_Up");                                 // B A D C
                         Select(L, "DGB_データ一覧", 2);
-                        TestUi.Click(L, "B_削除");                               // B A C
+                        TestUi.Get<DataGridView>(L, "DGB_データ一覧").Rows[1].Selected = true;
+                        TestUi.Click(L, "B_削除");                               // B A C (使用中の A は残る)
                         TestUi.When<CSchedulePatternSet>(S => { TestUi.Get<TextBox>(S, "TB_Name").Text = "E"; TestUi.Click(S, "B_OK"); });
                         TestUi.Click(L, "B_追加");                               // B A C E
                         Select(L, "DGB_データ一覧", 0);
@@ -256,6 +257,10 @@ namespace プロジェクタ自動制御.Tests
                     TestUi.DoubleClick(Main, "DGV_ProjectorList_CellMouseDoubleClick", 0, 0);
                     var Row = TestUi.Get<DataGridView>(Main, "DGV_ProjectorList").Rows[0];
                     Assert.Equal(new[] { "", "夜", "手動" }, new[] { 2, 3, 4 }.Select(C => Row.Cells[C].Value.ToString()));
+
+                    // 現在行が無い時は何もしない
+                    TestUi.Get<DataGridView>(Main, "DGV_ProjectorList").CurrentCell = null;
+                    TestUi.Call(Main, "B_スケジュール確認_Click", null, null);
                 });
                 Assert.Contains("<AutoScheduleSelect>false</AutoScheduleSelect>", File.ReadAllText(TestUi.DataPath));
             });

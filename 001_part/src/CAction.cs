@@ -246,11 +246,13 @@ namespace プロジェクタ自動制御
             if (SD != null)
             {
                 NextSchedule = SD;
+                NoNextSchedule = false;
             }
             else
             {
                 // Once no step is left, the schedule stays idle until SetTodaySchedule clears this
-                // flag, at startup or at the next date change.
+                // flag, at startup or at the next date change, or an edit of the pattern adds a later
+                // step.
                 NoNextSchedule = true;
             }
         }

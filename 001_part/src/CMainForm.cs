@@ -213,13 +213,15 @@ namespace プロジェクタ自動制御
             if (DGV_ProjectorList.CurrentRow == null) return;
 
             var PJ = (CProjector)DGV_ProjectorList.CurrentRow.Cells[C_Projector.Name].Value;
-            var Dlg = new CScheduleByWeekSet(Action, PJ);
-            if (Dlg.ShowDialog() == DialogResult.OK)
+            using (var Dlg = new CScheduleByWeekSet(Action, PJ))
             {
-                Action.SetTodaySchedule();
+                if (Dlg.ShowDialog() == DialogResult.OK)
+                {
+                    Action.SetTodaySchedule();
 
-                Review();
-                CDataBackup.SaveFile(Action);
+                    Review();
+                    CDataBackup.SaveFile(Action);
+                }
             }
 
         }
@@ -315,13 +317,16 @@ namespace プロジェクタ自動制御
                     // is open.
                     ManualAction = new CManualAction(PJ);
                     ManualAction.ShowDialog();
+                    ManualAction.Dispose();
+                    ManualAction = null;
                     break;
             }
         }
 
         private void B_スケジュール確認_Click(object sender, EventArgs e)
         {
-            // Assumes a current row exists.
+            if (DGV_ProjectorList.CurrentRow == null) return;
+
             var PJ = (CProjector)DGV_ProjectorList.CurrentRow.Cells[C_Projector.Name].Value;
 
             using (CSchedulePatternView Dlg = new CSchedulePatternView(this, PJ))
@@ -342,9 +347,13 @@ namespace プロジェクタ自動制御
 
         private void B_手動制御_Click(object sender, EventArgs e)
         {
+            if (DGV_ProjectorList.CurrentRow == null) return;
+
             var PJ = (CProjector)DGV_ProjectorList.CurrentRow.Cells[C_Projector.Name].Value;
             ManualAction = new CManualAction(PJ);
             ManualAction.ShowDialog();
+            ManualAction.Dispose();
+            ManualAction = null;
 
         }
 

@@ -116,7 +116,10 @@ namespace プロジェクタ自動制御
                 Name = TB_Name.Text,
                 IpAddress = TB_IpAddress.Text,
                 PortNo = (int)NUD_PortNo.Value,
-                Password = TB_Password.Text
+                Password = TB_Password.Text,
+                LampTime1 = PJ.PD.LampTime1,
+                LampTime2 = PJ.PD.LampTime2,
+                LampWarnTime = (int)NUD_LampWarnTime.Value
             };
             for (int ii = 0; ii < 10; ii++)
             {
@@ -124,7 +127,6 @@ namespace プロジェクタ自動制御
                 Data.InputDataList[ii] = (string)CB_InputData[ii].SelectedItem;
             }
             PJ.PD.Copy(Data);
-            PJ.PD.LampWarnTime = (int)NUD_LampWarnTime.Value;
 
             DialogResult = DialogResult.OK;
         }

@@ -140,12 +140,14 @@ namespace プロジェクタ自動制御
         /// <param name="Projector">プロジェクタ</param>
         private void ScheduleByWeekSet(CProjector Projector)
         {
-            CScheduleByWeekSet Win = new CScheduleByWeekSet(Action,Projector);
-            if (Win.ShowDialog() == DialogResult.OK)
+            using (CScheduleByWeekSet Win = new CScheduleByWeekSet(Action,Projector))
             {
-                // The grid is rebuilt only on OK. Rebuilding clears the rows, so the selection is
-                // lost.
-                Review();
+                if (Win.ShowDialog() == DialogResult.OK)
+                {
+                    // The grid is rebuilt only on OK. Rebuilding clears the rows, so the selection
+                    // is lost.
+                    Review();
+                }
             }
 
         }

@@ -17,13 +17,12 @@ namespace プロジェクタ自動制御
             InitializeComponent();
             Action = _Action;
             PJ = _PJ;
+            this.Text += " : " + PJ.ToString();
             Setup();
         }
         //-------------------------------------------------------
         private void Setup()
         {
-            this.Text += " : " + PJ.ToString();
-
             // The boxes hold pattern names as strings, so the stored WeekSchedule names are
             // matched by string.
             ComboBoxSetup(CB_Sunday);

@@ -273,12 +273,16 @@ namespace プロジェクタ自動制御
             {
                 int idx = 0;
                 CSchedulePattern NextSP = null;
-                // Each selected row is removed from the pattern list by identity; after the loop
-                // idx holds the list index of the last row processed, and NextSP is that removed
-                // pattern unless replaced below.
+                // Each selected row that is not in use is removed from the pattern list by identity;
+                // after the loop idx holds the list index of the last row removed, and NextSP is the
+                // last row processed unless replaced below.
                 foreach (DataGridViewRow DGR in DGB_データ一覧.SelectedRows)
                 {
                     NextSP = (CSchedulePattern)DGR.Cells["C_Object"].Value;
+                    // 使用されているパターンは削除しない
+                    DetailView2(NextSP);
+                    if (DGB_使用箇所.Rows.Count > 0) continue;
+
                     idx = Action.SchedulePatternList.IndexOf(NextSP);
                     Action.SchedulePatternList.RemoveAt(idx);
 

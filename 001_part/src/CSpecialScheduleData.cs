@@ -218,9 +218,11 @@ namespace プロジェクタ自動制御
 
         private void B_週間スケジュール変更_Click(object sender, EventArgs e)
         {
-            CScheduleByWeekSet Dlg = new CScheduleByWeekSet(Action, PJ);
-            if (Dlg.ShowDialog() == DialogResult.OK)
+            using (CScheduleByWeekSet Dlg = new CScheduleByWeekSet(Action, PJ))
             {
+                if (Dlg.ShowDialog() == DialogResult.OK)
+                {
+                }
             }
         }
 

@@ -180,13 +180,14 @@ namespace プロジェクタ自動制御
                     Action.SchedulePatternList.Add(SP);
                     CDataBackup.SaveFile(Action);
 
-                    // The combo is refilled so the new name appears. Clearing the items also
-                    // clears the current selection.
+                    // The combo is refilled so the new name appears, and the new pattern is
+                    // selected.
                     CB_Schedule.Items.Clear();
                     foreach (CSchedulePattern W in Action.SchedulePatternList)
                     {
                         CB_Schedule.Items.Add(W.Name);
                     }
+                    CB_Schedule.SelectedItem = SP.Name;
                 }
             }
 

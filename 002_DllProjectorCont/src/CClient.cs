@@ -101,6 +101,7 @@ namespace DllProjectorCont
 				}
 				catch
 				{
+					SocketClose();
 					return;
 				}
 				try
@@ -197,6 +198,11 @@ namespace DllProjectorCont
 							break;
 					}
 
+				}
+				else
+				{
+					// 受信なし (プロジェクタが切断した)
+					SocketError = true;
 				}
 
 				// A read is only re-armed after the greeting; any other outcome closes the socket.

@@ -67,6 +67,9 @@ namespace DllProjectorCont
 			IpAddress = CData.IpAddress;
 			PortNo = CData.PortNo;
 			Password = CData.Password;
+			LampTime1 = CData.LampTime1;
+			LampTime2 = CData.LampTime2;
+			LampWarnTime = CData.LampWarnTime;
 			for (int ii = 0; ii < 10; ii++)
 			{
 				InputNameList[ii] = CData.InputNameList[ii];
