@@ -24,7 +24,7 @@ namespace プロジェクタ自動制御.Tests
             PD.WeekSchedule[1] = "平日";
 
             PD.SetTodaySchedule(Action, Today);
-            Assert.Equal("平日 曜日", PD.GetTodayScheduleName() + " " + PD.GetTodatScheduleTypeName());
+            Assert.Equal("平日 曜日", PD.GetTodayScheduleName() + " " + PD.GetTodayScheduleTypeName());
 
             // 別の年の１回限りの特定日は使わない。毎年の特定日は使う
             PD.SpecialScheduleDataList.Add(new CSpecialScheduleData() { Time = Today.AddYears(-1), ScheduleName = "休日" }, false);
@@ -32,13 +32,13 @@ namespace プロジェクタ自動制御.Tests
             Assert.Equal("平日", PD.GetTodayScheduleName());
             PD.SpecialScheduleDataList.Add(new CSpecialScheduleData() { Time = Today.AddYears(-1), EveryYear = true, ScheduleName = "行事" }, false);
             PD.SetTodaySchedule(Action, Today);
-            Assert.Equal("行事 特定", PD.GetTodayScheduleName() + " " + PD.GetTodatScheduleTypeName());
+            Assert.Equal("行事 特定", PD.GetTodayScheduleName() + " " + PD.GetTodayScheduleTypeName());
 
             PD.AutoScheduleSelect = false;
             PD.SetTodaySchedule(Action, Today);
             Assert.Null(PD.TodaySchedule);
             PD.SetManualSchedule(Action, Today, Action.SchedulePatternList[1]);
-            Assert.Equal("休日 手動", PD.GetTodayScheduleName() + " " + PD.GetTodatScheduleTypeName());
+            Assert.Equal("休日 手動", PD.GetTodayScheduleName() + " " + PD.GetTodayScheduleTypeName());
         }
 
         [Fact]

@@ -229,7 +229,7 @@ namespace プロジェクタ自動制御.Tests
                     });
                     Assert.Equal(DialogResult.OK, Sel.ShowDialog());
                 }
-                Assert.Equal("D 手動", PJ.PD.GetTodayScheduleName() + " " + PJ.PD.GetTodatScheduleTypeName());
+                Assert.Equal("D 手動", PJ.PD.GetTodayScheduleName() + " " + PJ.PD.GetTodayScheduleTypeName());
 
                 using (var Sel = new CScheduleSel(Action, PJ))
                 {

@@ -138,34 +138,34 @@ namespace DllProjectorCont
 			//ブロック開始
 			lock (SemaphoRx)
 			{
-				string xx = InData.GetString();
+				string RxString = InData.GetString();
 
-				if (!string.IsNullOrEmpty(xx))
+				if (!string.IsNullOrEmpty(RxString))
 				{
 					// The first character selects the message kind: "P" for the PJLINK greeting,
 					// "%" for a command reply.
-					switch (xx.Substring(0, 1))
+					switch (RxString.Substring(0, 1))
 					{
 						case "P":
-							if (xx.IndexOf("PJLINK ") == 0)
+							if (RxString.IndexOf("PJLINK ") == 0)
 							{
-								if (xx.Length < 8)
+								if (RxString.Length < 8)
 								{
 									SocketError = true;
 									break;
 								}
 								// The eighth character of "PJLINK " is "1" when a challenge
 								// follows and "0" when no authentication is used.
-								switch (xx.Substring(7, 1))
+								switch (RxString.Substring(7, 1))
 								{
 									case "1":
-										if (xx.Length < 9)
+										if (RxString.Length < 9)
 										{
 											SocketError = true;
 											break;
 										}
 										// The challenge starts after "PJLINK 1 ", at index 9.
-										string RandomNumber = xx.Substring(9);
+										string RandomNumber = RxString.Substring(9);
 										TX_Start(RandomNumber);
 										break;
 									case "0":
@@ -180,13 +180,13 @@ namespace DllProjectorCont
 							}
 							break;
 						case "%":
-							if (xx.Length < 7)
+							if (RxString.Length < 7)
 							{
 								SocketError = true;
 								break;
 							}
 							// String数列から成分を分解
-							CCommandData data = new CCommandData(xx.Substring(2, 4), xx.Substring(6, 1), xx.Substring(7));
+							CCommandData data = new CCommandData(RxString.Substring(2, 4), RxString.Substring(6, 1), RxString.Substring(7));
 							SetState(data);
 							ViewInterface.StateView(PD, data);
 							// A reply ends the exchange, so the connection is closed after
@@ -247,20 +247,20 @@ namespace DllProjectorCont
 						// state.
 						if (TxCommand.Separator == " ")
 						{
-							SetState2(TxCommand);
+							SetProjectorState(TxCommand);
 						}
 						break;
 					default:
 						if (RxData.Separator == "=")
 						{
-							SetState2(RxData);
+							SetProjectorState(RxData);
 						}
 						break;
 				}
 			}
 		}
 
-		private void SetState2(CCommandData Data)
+		private void SetProjectorState(CCommandData Data)
 		{
             switch (Data.Command)
 			{
@@ -384,16 +384,16 @@ namespace DllProjectorCont
 		}
 
 		//送信開始
-		public bool TX_Start(string RondomNumber)
+		public bool TX_Start(string RandomNumber)
 		{
 			bool ret = false;
 			OutBuffer.SetWritePointer(0);
-			if (!string.IsNullOrEmpty(RondomNumber))
+			if (!string.IsNullOrEmpty(RandomNumber))
 			{
 				byte[] textBytes;
 				// The digest is the MD5 of challenge + password, written as 32 lowercase hex
 				// characters before "%1".
-				textBytes = System.Text.Encoding.UTF8.GetBytes(RondomNumber + PD.Password);
+				textBytes = System.Text.Encoding.UTF8.GetBytes(RandomNumber + PD.Password);
 				using (var md5 = MD5.Create())
 				{
 					byte[] hashBytes = md5.ComputeHash(textBytes);

@@ -29,7 +29,7 @@ namespace プロジェクタ自動制御
         {
             Dispose(true);
         }
-        protected virtual void Dispose(bool flag)
+        protected virtual void Dispose(bool disposing)
         {
             if (T_Main1S != null)
             {
@@ -193,7 +193,7 @@ namespace プロジェクタ自動制御
             }
         }
 
-        internal string GetTodatScheduleTypeName()
+        internal string GetTodayScheduleTypeName()
         {
             if (AutoScheduleSelect)
             {

@@ -108,7 +108,7 @@ namespace プロジェクタ自動制御
                 DGV_ProjectorList.Rows.Add(No, x,
                                             CFunction.Getマル(x.PD.AutoScheduleSelect),
                                             x.PD.GetTodayScheduleName(),
-                                            x.PD.GetTodatScheduleTypeName(),
+                                            x.PD.GetTodayScheduleTypeName(),
                                             CFunction.GetOnOff(x.PD.GetPower()),
                                             x.PD.GetInputName(),
                                             x.PD.GetMuteString(),

@@ -156,7 +156,7 @@ namespace プロジェクタ自動制御
             this.Name = "CProjectorRegistDlg";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "プロジェクタリスト";
-            this.Shown += new System.EventHandler(this.CProjectorListDlg_Shown);
+            this.Shown += new System.EventHandler(this.CProjectorRegistDlg_Shown);
             ((System.ComponentModel.ISupportInitialize)(this.DGV_ProjectorList)).EndInit();
             this.ResumeLayout(false);
         }

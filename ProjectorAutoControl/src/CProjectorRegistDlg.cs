@@ -17,9 +17,9 @@ namespace プロジェクタ自動制御
             Action = _Action;
         }
         //---------------------------------------------------------------------
-        private void CProjectorListDlg_Shown(object sender, EventArgs e)
+        private void CProjectorRegistDlg_Shown(object sender, EventArgs e)
         {
-            ViewProjectorLIst();
+            ViewProjectorList();
         }
         //---------------------------------------------------------------------
         private void B_登録_Click(object sender, EventArgs e)
@@ -31,7 +31,7 @@ namespace プロジェクタ自動制御
                 if (Dlg.ShowDialog() == DialogResult.OK)
                 {
                     Action.ProjectorList.Add(Dlg.PJ);
-                    ViewProjectorLIst();
+                    ViewProjectorList();
                     CDataBackup.SaveFile(Action);
                 }
             }
@@ -51,7 +51,7 @@ namespace プロジェクタ自動制御
         {
             if (DGV_ProjectorList.SelectedRows.Count == 1)
             {
-                // The C_Projector cell holds the CProjector object that ViewProjectorLIst put
+                // The C_Projector cell holds the CProjector object that ViewProjectorList put
                 // there, so this is the same instance stored in Action.ProjectorList.
                 CProjector PJ = (CProjector)(DGV_ProjectorList.SelectedRows[0].Cells["C_Projector"].Value);
                 using (CProjectorSetDlg Dlg = new CProjectorSetDlg(PJ, true))
@@ -60,7 +60,7 @@ namespace プロジェクタ自動制御
                     {
                         // On OK only the grid is rebuilt and the file saved; PJ is not added to
                         // the list again.
-                        ViewProjectorLIst();
+                        ViewProjectorList();
                         CDataBackup.SaveFile(Action);
                     }
                 }
@@ -86,13 +86,13 @@ namespace プロジェクタ自動制御
                         Action.ProjectorList.Remove(PJ);
                     }
 
-                    ViewProjectorLIst();
+                    ViewProjectorList();
                     CDataBackup.SaveFile(Action);
                 }
             }
         }
         //---------------------------------------------------------------------
-        private void ViewProjectorLIst()
+        private void ViewProjectorList()
         {
             // No is a 1-based display position that is recounted on every rebuild, so numbers
             // close up after a delete.

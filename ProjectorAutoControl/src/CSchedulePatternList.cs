@@ -42,7 +42,7 @@ namespace プロジェクタ自動制御
             Action = _Action;
         }
 
-        private void CScheduleSet_Shown(object sender, EventArgs e)
+        private void CSchedulePatternList_Shown(object sender, EventArgs e)
         {
             ListView(null);
         }
@@ -104,8 +104,8 @@ namespace プロジェクタ自動制御
                 // specific projector's data.
                 DGB_使用箇所.CurrentCell = null;
 
-                DetailView1(SchedulePattern);
-                DetailView2(SchedulePattern);
+                DetailView明細(SchedulePattern);
+                DetailView使用箇所(SchedulePattern);
 
                 // 使用されていない場合のみ削除可
                 B_削除.Enabled = (DGB_使用箇所.Rows.Count == 0);
@@ -121,7 +121,7 @@ namespace プロジェクタ自動制御
             {
                 CSchedulePattern SchedulePattern = (CSchedulePattern)DGB_データ一覧.CurrentCell.Value;
 
-                DetailView1(SchedulePattern);
+                DetailView明細(SchedulePattern);
             }
         }
 
@@ -129,7 +129,7 @@ namespace プロジェクタ自動制御
         /// 選択されているスケジュールパターン情報の内容をDGBに表示します
         /// </summary>
         /// <param name="SchedulePattern">表示するスケジュールパターン</param>
-        private void DetailView1(CSchedulePattern SchedulePattern)
+        private void DetailView明細(CSchedulePattern SchedulePattern)
         {
             DGB_明細.Rows.Clear();
 
@@ -156,7 +156,7 @@ namespace プロジェクタ自動制御
         /// <summary>
         /// 選択されているスケジュールパターンの利用箇所
         /// </summary>
-        private void DetailView2(CSchedulePattern SchedulePattern)
+        private void DetailView使用箇所(CSchedulePattern SchedulePattern)
         {
             DGB_使用箇所.Rows.Clear();
 
@@ -189,20 +189,20 @@ namespace プロジェクタ自動制御
 
                 // . 特定日
                 {
-                    string sase = "";
+                    string sSpecial = "";
                     foreach (CSpecialScheduleData csp in lSpec)
                     {
-                        if (!String.IsNullOrEmpty(sase))
+                        if (!String.IsNullOrEmpty(sSpecial))
                         {
-                            sase += " , ";
+                            sSpecial += " , ";
                         }
                         // Only month and day are shown, so the same date in different years looks
                         // identical.
-                        sase += csp.Time.ToString("MM月dd日");
+                        sSpecial += csp.Time.ToString("MM月dd日");
                     }
-                    if (!String.IsNullOrEmpty(sase))
+                    if (!String.IsNullOrEmpty(sSpecial))
                     {
-                        DGB_使用箇所.Rows.Add(new object[] { PJ, sase, 1 });
+                        DGB_使用箇所.Rows.Add(new object[] { PJ, sSpecial, 1 });
                     }
                 }
 
@@ -280,7 +280,7 @@ namespace プロジェクタ自動制御
                 {
                     NextSP = (CSchedulePattern)DGR.Cells["C_Object"].Value;
                     // 使用されているパターンは削除しない
-                    DetailView2(NextSP);
+                    DetailView使用箇所(NextSP);
                     if (DGB_使用箇所.Rows.Count > 0) continue;
 
                     idx = Action.SchedulePatternList.IndexOf(NextSP);
@@ -329,7 +329,7 @@ namespace プロジェクタ自動制御
             {
                 // Reads the pattern from the list grid's current cell, which is assumed non-null
                 // while usage rows exist.
-                CSchedulePattern SpecialSchedule = (CSchedulePattern)DGB_データ一覧.CurrentCell.Value;
+                CSchedulePattern SchedulePattern = (CSchedulePattern)DGB_データ一覧.CurrentCell.Value;
 
                 DataGridViewRow DGR = DGB_使用箇所.Rows[e.RowIndex];
 
@@ -763,7 +763,7 @@ namespace プロジェクタ自動制御
             this.Name = "CSchedulePatternList";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "パターンリスト";
-            this.Shown += new System.EventHandler(this.CScheduleSet_Shown);
+            this.Shown += new System.EventHandler(this.CSchedulePatternList_Shown);
             ((System.ComponentModel.ISupportInitialize)(this.DGB_データ一覧)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.DGB_明細)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.DGB_使用箇所)).EndInit();

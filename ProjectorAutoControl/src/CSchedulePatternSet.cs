@@ -37,7 +37,7 @@ namespace プロジェクタ自動制御
             }
         }
 
-        private void CScheduleIn_Shown(object sender, EventArgs e)
+        private void CSchedulePatternSet_Shown(object sender, EventArgs e)
         {
             TB_Name.Text = this.SchedulePattern.Name;
             View();
@@ -306,7 +306,7 @@ namespace プロジェクタ自動制御
             this.Name = "CSchedulePatternSet";
             this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "スケジュールパターン 登録/変更";
-            this.Shown += new EventHandler(this.CScheduleIn_Shown);
+            this.Shown += new EventHandler(this.CSchedulePatternSet_Shown);
             ((ISupportInitialize)(this.DGB_明細)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

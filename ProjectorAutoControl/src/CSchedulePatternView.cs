@@ -201,9 +201,9 @@ namespace プロジェクタ自動制御
                     // Cancelling discards the object.
                     Action.SchedulePatternList.Add(SchedulePattern);
                     CB_PatternName.Items.Clear();
-                    foreach (CSchedulePattern SchedulePattern1 in Action.SchedulePatternList)
+                    foreach (CSchedulePattern SP in Action.SchedulePatternList)
                     {
-                        CB_PatternName.Items.Add(SchedulePattern1);
+                        CB_PatternName.Items.Add(SP);
                     }
                     if (SchedulePattern != null)
                     {
@@ -226,8 +226,8 @@ namespace プロジェクタ自動制御
 
         private void InitializeComponent()
         {
-            DataGridViewCellStyle DGV_Left_LE_F10_Style = new DataGridViewCellStyle();
-            DataGridViewCellStyle DGV_Left_LE_N9_Style = new DataGridViewCellStyle();
+            DataGridViewCellStyle dataGridViewCellStyle1 = new DataGridViewCellStyle();
+            DataGridViewCellStyle dataGridViewCellStyle2 = new DataGridViewCellStyle();
             this.DGB_明細 = new System.Windows.Forms.DataGridView();
             this.C_Object = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.C_時刻 = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -252,27 +252,27 @@ namespace プロジェクタ自動制御
             this.DGB_明細.AllowUserToDeleteRows = false;
             this.DGB_明細.AllowUserToResizeRows = false;
             this.DGB_明細.BackgroundColor = System.Drawing.SystemColors.Control;
-            DGV_Left_LE_F10_Style.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
-            DGV_Left_LE_F10_Style.BackColor = System.Drawing.SystemColors.Control;
-            DGV_Left_LE_F10_Style.Font = new System.Drawing.Font("ＭＳ Ｐゴシック", 9F);
-            DGV_Left_LE_F10_Style.ForeColor = System.Drawing.SystemColors.WindowText;
-            DGV_Left_LE_F10_Style.SelectionBackColor = System.Drawing.SystemColors.Highlight;
-            DGV_Left_LE_F10_Style.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
-            DGV_Left_LE_F10_Style.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
-            this.DGB_明細.ColumnHeadersDefaultCellStyle = DGV_Left_LE_F10_Style;
+            dataGridViewCellStyle1.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+            dataGridViewCellStyle1.BackColor = System.Drawing.SystemColors.Control;
+            dataGridViewCellStyle1.Font = new System.Drawing.Font("ＭＳ Ｐゴシック", 9F);
+            dataGridViewCellStyle1.ForeColor = System.Drawing.SystemColors.WindowText;
+            dataGridViewCellStyle1.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            dataGridViewCellStyle1.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            dataGridViewCellStyle1.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
+            this.DGB_明細.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle1;
             this.DGB_明細.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.DGB_明細.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.C_Object,
             this.C_時刻,
             this.C_制御内容});
-            DGV_Left_LE_N9_Style.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
-            DGV_Left_LE_N9_Style.BackColor = System.Drawing.SystemColors.Window;
-            DGV_Left_LE_N9_Style.Font = new System.Drawing.Font("ＭＳ Ｐゴシック", 9F);
-            DGV_Left_LE_N9_Style.ForeColor = System.Drawing.SystemColors.ControlText;
-            DGV_Left_LE_N9_Style.SelectionBackColor = System.Drawing.SystemColors.Highlight;
-            DGV_Left_LE_N9_Style.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
-            DGV_Left_LE_N9_Style.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
-            this.DGB_明細.DefaultCellStyle = DGV_Left_LE_N9_Style;
+            dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+            dataGridViewCellStyle2.BackColor = System.Drawing.SystemColors.Window;
+            dataGridViewCellStyle2.Font = new System.Drawing.Font("ＭＳ Ｐゴシック", 9F);
+            dataGridViewCellStyle2.ForeColor = System.Drawing.SystemColors.ControlText;
+            dataGridViewCellStyle2.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            dataGridViewCellStyle2.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            dataGridViewCellStyle2.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
+            this.DGB_明細.DefaultCellStyle = dataGridViewCellStyle2;
             this.DGB_明細.Location = new System.Drawing.Point(14, 45);
             this.DGB_明細.Name = "DGB_明細";
             this.DGB_明細.ReadOnly = true;

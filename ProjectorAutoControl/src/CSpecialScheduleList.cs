@@ -45,7 +45,7 @@ public class CSpecialScheduleList : Form
     }//CSpecialScheduleList()
 
     /// <summary>表示</summary>
-    private void CSpecialScheduleSet_Shown(object sender, EventArgs e)
+    private void CSpecialScheduleList_Shown(object sender, EventArgs e)
     {
         // 初期化
         this.Init();
@@ -57,7 +57,7 @@ public class CSpecialScheduleList : Form
         // PJが指定されているときはComboを触らせない
         this.CB_Projector.Enabled = (this.PJ == null);
 
-    }//CSpecialScheduleSet_Shown()
+    }//CSpecialScheduleList_Shown()
 
     /// <summary>初期化</summary>
     private void Init()
@@ -400,7 +400,7 @@ public class CSpecialScheduleList : Form
         this.Name = "CSpecialScheduleList";
         this.StartPosition = FormStartPosition.CenterParent;
         this.Text = "特定日リスト";
-        this.Shown += new EventHandler(this.CSpecialScheduleSet_Shown);
+        this.Shown += new EventHandler(this.CSpecialScheduleList_Shown);
         ((System.ComponentModel.ISupportInitialize)(this.DGB_データ一覧)).EndInit();
         this.ResumeLayout(false);
         this.PerformLayout();
