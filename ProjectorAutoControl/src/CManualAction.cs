@@ -88,8 +88,8 @@ namespace プロジェクタ自動制御
                         break;
                     case 3:
                         B_映像音声ミュート.BackColor = ButtonColor;
-                        B_映像ミュート.BackColor = Color.Yellow;
-                        B_音声ミュート.BackColor = Color.Yellow;
+                        B_映像ミュート.BackColor = ButtonColor;
+                        B_音声ミュート.BackColor = ButtonColor;
                         break;
                     default:
                         B_映像音声ミュート.UseVisualStyleBackColor = true;

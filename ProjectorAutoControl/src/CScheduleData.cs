@@ -36,9 +36,9 @@ namespace プロジェクタ自動制御
                         Token += "電源 " + GetOnOff(A.OnOff);
                         break;
                     case 1:
-                        // The cast to object makes this a plain reference check. Without projector
-                        // data the input is shown 1-based, so InputSelect 0 reads "INPUT1".
-                        if ((object)PD == null)
+                        // Without projector data the input is shown 1-based, so InputSelect 0 reads
+                        // "INPUT1".
+                        if (PD == null)
                         {
                             Token += "入力 = INPUT" + DllShare.CFunction.ObjectToString(A.InputSelect + 1);
                         }

@@ -65,7 +65,7 @@ public class Cバージョン情報 : CVersionDlg
         //
         // PB_Icon
         //
-        this.PB_Icon.Image = (Image)Properties.Resources.ProjectorAutoControl;
+        this.PB_Icon.Image = Properties.Resources.ProjectorAutoControl;
         //
         // Cバージョン情報
         //
